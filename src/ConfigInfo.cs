@@ -47,13 +47,13 @@ namespace OCSEVER
             xmlDoc.LoadXml(xmlcontents);
             XmlNode rootNode = xmlDoc.DocumentElement;
 
-            XmlNodeList nodetimer = rootNode.SelectNodes("/root/timer");
-            // Throws if the file is missing, the element is absent (nodetimer[0] is null) or the
+            XmlNodeList nodes = rootNode.SelectNodes("/root/timer");
+            // Throws if the file is missing, the element is absent (nodes[0] is null) or the
             // text is not an Int32, leaving earlier fields already assigned.
-            _Timer = Convert.ToInt32(nodetimer[0].InnerText);
+            _Timer = Convert.ToInt32(nodes[0].InnerText);
 
-            nodetimer = rootNode.SelectNodes("/root/backupDeleteIntevar");
-            _backupDeleteIntevar = Convert.ToInt32(nodetimer[0].InnerText);
+            nodes = rootNode.SelectNodes("/root/backupDeleteIntevar");
+            _backupDeleteIntevar = Convert.ToInt32(nodes[0].InnerText);
         }
     }
 }
